@@ -162,7 +162,7 @@ namespace RadminExpress
 			}
 		}
 
-		private Image IconID(int id)
+		internal static Image IconID(int id)
 		{
 			// Out-of-range ids fall back to the first code rather than throwing.
 			int code = (id >= 0 && id < iconCodes.Length) ? iconCodes[id] : iconCodes[0];
