@@ -4,9 +4,12 @@
  */
 using System;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -126,6 +129,42 @@ namespace RadminExpress.Tests
 		}
 
 		/// <summary>
+		/// Double-clicks a row as a user does.
+		/// </summary>
+		public static void DoubleClick(ListView list, int index)
+		{
+			Pick(list, index);
+			typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+		}
+
+		/// <summary>
+		/// The arguments of each running viewer, sorted, once count of them run (five seconds at
+		/// the most).
+		/// </summary>
+		public static string[] Viewers(int count)
+		{
+			string[] viewers = new string[0];
+			for (int i = 0; i < 50 && viewers.Length < count; i++)
+			{
+				Thread.Sleep(100);
+				viewers = Process.GetProcessesByName("Radmin.dll")
+					.Select(viewer => string.Join(" ", File.ReadAllText("/proc/" + viewer.Id + "/cmdline").TrimEnd('\0').Split('\0').Skip(1)))
+					.OrderBy(line => line).ToArray();
+			}
+			return viewers;
+		}
+
+		public static void KillViewers()
+		{
+			foreach (Process viewer in Process.GetProcessesByName("Radmin.dll"))
+			{
+				viewer.Kill();
+				viewer.WaitForExit();
+			}
+		}
+
+		/// <summary>
 		/// Runs start, answers the modal dialog of type T that it opens, and returns that dialog;
 		/// fails when no such dialog was shown.
 		/// </summary>
@@ -133,7 +172,7 @@ namespace RadminExpress.Tests
 		{
 			T shown = null;
 			ExceptionDispatchInfo error = null;
-			Timer timer = new Timer();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 			timer.Interval = 50;
 			timer.Tick += delegate
 			{

@@ -100,11 +100,10 @@ namespace RadminExpress
 		
 		
 		/// <summary>
-		/// The database path is built from the process's current working directory, while the
-		/// viewer path in RadminConnect uses the application's base directory, so the two can
-		/// differ if the program is started from another folder.
+		/// The database path is built from the application's base directory, as the viewer path
+		/// in RadminConnect is, so it holds whatever folder the program is started from.
 		/// </summary>
-		string dbfile = Environment.CurrentDirectory + @"\Data.db";
+		string dbfile = AppDomain.CurrentDomain.BaseDirectory + @"\Data.db";
         //Sqlite 打开
         private SQLiteConnection conn;
 		public MainForm()
@@ -651,6 +650,8 @@ namespace RadminExpress
 				info.port= read["port"].ToString();
 				info.user= read["user"].ToString();
 				info.pass= read["pass"].ToString();
+				read.Close();
+				CloseSQL();
 				// The combo's position is converted to RadminMode by numeric value, so the combo's
 				// item order must match the enum's numbering.
 				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),ts_Model.SelectedIndex);
@@ -793,18 +794,16 @@ namespace RadminExpress
 		{
 			DialogResult res =MessageBox.Show("你要一键结束所有Radmin客户端吗？\n结束后，所有已连接和未连接的客户端都会立即关闭。","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Warning);
 			if (res ==DialogResult.OK ) {
-				// Any exception ends the loop silently, so processes after a failing one are left
-				// running.
-				try {
-					Process[] myAradmin = Process.GetProcessesByName("Radmin.dll");
-					foreach (Process item in myAradmin)
-					{
+				// An exception from one kill is ignored, so the processes after it are still ended.
+				Process[] myAradmin = Process.GetProcessesByName("Radmin.dll");
+				foreach (Process item in myAradmin)
+				{
+					try {
 						item.Kill();
+					} catch (Exception) {
+						
+						
 					}
-					
-				} catch (Exception) {
-					
-					
 				}
 				
 			}
@@ -840,6 +839,8 @@ namespace RadminExpress
 				info.port= read["port"].ToString();
 				info.user= read["user"].ToString();
 				info.pass= read["pass"].ToString();
+				read.Close();
+				CloseSQL();
 				// Fixed mode value 0 instead of the combo's position.
 				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),0);
 				
@@ -870,6 +871,8 @@ namespace RadminExpress
 				info.port= read["port"].ToString();
 				info.user= read["user"].ToString();
 				info.pass= read["pass"].ToString();
+				read.Close();
+				CloseSQL();
 				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),1);
 				
 				
@@ -899,6 +902,8 @@ namespace RadminExpress
 				info.port= read["port"].ToString();
 				info.user= read["user"].ToString();
 				info.pass= read["pass"].ToString();
+				read.Close();
+				CloseSQL();
 				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),2);
 				
 				
@@ -928,6 +933,8 @@ namespace RadminExpress
 				info.port= read["port"].ToString();
 				info.user= read["user"].ToString();
 				info.pass= read["pass"].ToString();
+				read.Close();
+				CloseSQL();
 				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),3);
 				
 				
@@ -957,6 +964,8 @@ namespace RadminExpress
 				info.port= read["port"].ToString();
 				info.user= read["user"].ToString();
 				info.pass= read["pass"].ToString();
+				read.Close();
+				CloseSQL();
 				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),4);
 				
 				

@@ -62,9 +62,9 @@ namespace RadminExpress
 
 		private int LVM_SETICONSPACING = 4149;
 		/// <summary>
-		/// Relative to the current working directory, which may differ from the program's folder.
+		/// In the program's folder, whatever the working directory is.
 		/// </summary>
-		private string dbfile = Environment.CurrentDirectory + "\\Data.db";
+		private string dbfile = AppDomain.CurrentDomain.BaseDirectory + "\\Data.db";
 
 		/// <summary>
 		/// Icon library codes for the twelve choices; the position in this array is the stored img
