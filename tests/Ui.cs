@@ -139,19 +139,21 @@ namespace RadminExpress.Tests
 		}
 
 		/// <summary>
-		/// The arguments of each running viewer, sorted, once count of them run (five seconds at
-		/// the most).
+		/// The arguments of each running viewer, sorted, once there are count of them (five seconds
+		/// at the most).
 		/// </summary>
 		public static string[] Viewers(int count)
 		{
-			string[] viewers = new string[0];
-			for (int i = 0; i < 50 && viewers.Length < count; i++)
+			string[] viewers;
+			int tries = 0;
+			do
 			{
 				Thread.Sleep(100);
 				viewers = Process.GetProcessesByName("Radmin.dll")
 					.Select(viewer => string.Join(" ", File.ReadAllText("/proc/" + viewer.Id + "/cmdline").TrimEnd('\0').Split('\0').Skip(1)))
 					.OrderBy(line => line).ToArray();
 			}
+			while (viewers.Length != count && ++tries < 50);
 			return viewers;
 		}
 
@@ -169,6 +171,21 @@ namespace RadminExpress.Tests
 		/// fails when no such dialog was shown.
 		/// </summary>
 		public static T Answer<T>(Action start, Action<T> answer) where T : Form
+		{
+			T shown = Shown(start, answer);
+			Assert.NotNull(shown);
+			return shown;
+		}
+
+		/// <summary>
+		/// Runs start and fails when it opens a dialog.
+		/// </summary>
+		public static void NoDialog(Action start)
+		{
+			Assert.Null(Shown<Form>(start, dialog => dialog.Close()));
+		}
+
+		static T Shown<T>(Action start, Action<T> answer) where T : Form
 		{
 			T shown = null;
 			ExceptionDispatchInfo error = null;
@@ -199,8 +216,15 @@ namespace RadminExpress.Tests
 			{
 				error.Throw();
 			}
-			Assert.NotNull(shown);
 			return shown;
+		}
+
+		/// <summary>
+		/// The text of a message box (Mono's MessageBox keeps it in a field).
+		/// </summary>
+		public static string Message(Form box)
+		{
+			return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 		}
 
 		/// <summary>

@@ -144,6 +144,7 @@ namespace RadminExpress
 				// img is an index into ICONView.Items and must lie in 0–11 to select an item.
 				imgid = Convert.ToInt32(reader["img"]);
 				ICONView.Items[imgid].Selected = true;
+				ICONView.Items[imgid].Focused = true;
 
 				// Group ids are compared as strings, so a classid that matches no label leaves the
 				// combo at its earlier selection.

@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RadminExpress.Tests
+{
+	public class ConnectTests
+	{
+		static readonly string[] Modes = { "", " /noinput", " /file", " /telnet", " /shutdown" };
+
+		/// <summary>
+		/// Connects once in each mode, then checks the command lines the viewers were started with.
+		/// </summary>
+		static void ConnectInEachMode(string address, Action<MainForm, int> connect)
+		{
+			Ui.TwoGroups();
+			try
+			{
+				using (MainForm form = Ui.Open())
+				{
+					for (int i = 0; i < Modes.Length; i++)
+					{
+						connect(form, i);
+						Assert.Equal(i + 1, Ui.Viewers(i + 1).Length);
+					}
+					Assert.Equal(Modes.Select(arg => "/connect:" + address + arg).OrderBy(line => line), Ui.Viewers(Modes.Length));
+				}
+			}
+			finally
+			{
+				Ui.KillViewers();
+			}
+		}
+
+		[Fact]
+		public void DoubleClickStartsTheViewerInTheChosenMode()
+		{
+			ConnectInEachMode("127.0.0.1:4899", (form, i) =>
+			{
+				((ToolStripComboBox)Ui.Get<ToolStrip>(form, "tb_main").Items["ts_Model"]).SelectedIndex = i;
+				Ui.DoubleClick(Ui.Get<ListView>(form, "listPCList"), 0);
+			});
+		}
+
+		[Fact]
+		public void ContextMenuStartsTheViewerInItsMode()
+		{
+			ConnectInEachMode("127.0.0.2:4900", (form, i) =>
+			{
+				ListView computers = Ui.Get<ListView>(form, "listPCList");
+				Ui.Pick(computers, 1);
+				computers.ContextMenuStrip.Items["pc_ctx_" + (i + 1)].PerformClick();
+			});
+		}
+
+		[Fact]
+		public void KillEndsEveryViewerAfterOkOnly()
+		{
+			Ui.TwoGroups();
+			try
+			{
+				using (MainForm form = Ui.Open())
+				{
+					ListView computers = Ui.Get<ListView>(form, "listPCList");
+					Ui.DoubleClick(computers, 0);
+					Ui.DoubleClick(computers, 1);
+					Assert.Equal(2, Ui.Viewers(2).Length);
+
+					Ui.Answer<Form>(() => Ui.Toolbar(form, "一键结束所有Radmin客户端").PerformClick(), box => Ui.Press(box, "Cancel"));
+					Assert.Equal(2, Ui.Viewers(2).Length);
+
+					Ui.Answer<Form>(() => Ui.Toolbar(form, "一键结束所有Radmin客户端").PerformClick(), box => Ui.Press(box, "OK"));
+					Assert.Empty(Ui.Viewers(0));
+				}
+			}
+			finally
+			{
+				Ui.KillViewers();
+			}
+		}
+
+		[Fact]
+		public void AboutOpensAndClosesWithItsButton()
+		{
+			Ui.TwoGroups();
+			using (MainForm form = Ui.Open())
+			{
+				AboutBox box = Ui.Answer<AboutBox>(() => Ui.Menu(form, "关于(&A)...").PerformClick(), about =>
+				{
+					Assert.Equal("RadminExpress 1.0.0.0", Ui.Get<Label>(about, "label_product").Text);
+					Ui.Press(about, "确定(&O)");
+				});
+				Assert.False(box.Visible);
+			}
+		}
+	}
+}
