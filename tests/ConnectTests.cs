@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,9 +9,10 @@ namespace RadminExpress.Tests
 		static readonly string[] Modes = { "", " /noinput", " /file", " /telnet", " /shutdown" };
 
 		/// <summary>
-		/// Connects once in each mode, then checks the command lines the viewers were started with.
+		/// Connects once in each mode, then checks what each viewer printed: the command line it was
+		/// started with, then the login typed into its dialog.
 		/// </summary>
-		static void ConnectInEachMode(string address, Action<MainForm, int> connect)
+		static void ConnectInEachMode(string address, string login, Action<MainForm, int> connect)
 		{
 			Ui.TwoGroups();
 			try
@@ -21,10 +21,8 @@ namespace RadminExpress.Tests
 				{
 					for (int i = 0; i < Modes.Length; i++)
 					{
-						connect(form, i);
-						Assert.Equal(i + 1, Ui.Viewers(i + 1).Length);
+						Assert.Equal(new[] { "/connect:" + address + Modes[i], login }, Ui.Printed(() => connect(form, i), 2));
 					}
-					Assert.Equal(Modes.Select(arg => "/connect:" + address + arg).OrderBy(line => line), Ui.Viewers(Modes.Length));
 				}
 			}
 			finally
@@ -34,9 +32,9 @@ namespace RadminExpress.Tests
 		}
 
 		[Fact]
-		public void DoubleClickStartsTheViewerInTheChosenMode()
+		public void DoubleClickStartsTheViewerInTheChosenModeAndTypesTheLogin()
 		{
-			ConnectInEachMode("127.0.0.1:4899", (form, i) =>
+			ConnectInEachMode("127.0.0.1:4899", "admin pw1密", (form, i) =>
 			{
 				((ToolStripComboBox)Ui.Get<ToolStrip>(form, "tb_main").Items["ts_Model"]).SelectedIndex = i;
 				Ui.DoubleClick(Ui.Get<ListView>(form, "listPCList"), 0);
@@ -44,9 +42,9 @@ namespace RadminExpress.Tests
 		}
 
 		[Fact]
-		public void ContextMenuStartsTheViewerInItsMode()
+		public void ContextMenuStartsTheViewerInItsModeAndTypesTheLogin()
 		{
-			ConnectInEachMode("127.0.0.2:4900", (form, i) =>
+			ConnectInEachMode("127.0.0.2:4900", "boss pw2", (form, i) =>
 			{
 				ListView computers = Ui.Get<ListView>(form, "listPCList");
 				Ui.Pick(computers, 1);

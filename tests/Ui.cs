@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -61,7 +62,7 @@ namespace RadminExpress.Tests
 		{
 			FreshDb("INSERT INTO PcLabel (img, LabelName) VALUES (1, '办公室'), (10, '机房')",
 				"INSERT INTO PcList (img, name, ip, port, user, pass, classid, title) VALUES " +
-				"(0, '前台', '127.0.0.1', '4899', 'admin', 'pw1', 1, '一楼'), " +
+				"(0, '前台', '127.0.0.1', '4899', 'admin', 'pw1密', 1, '一楼'), " +
 				"(6, '笔记本', '127.0.0.2', '4900', 'boss', 'pw2', 1, ''), " +
 				"(7, '服务器', '127.0.0.3', '4901', 'root', 'pw3', 0, '机柜')");
 		}
@@ -155,6 +156,48 @@ namespace RadminExpress.Tests
 			}
 			while (viewers.Length != count && ++tries < 50);
 			return viewers;
+		}
+
+		[DllImport("libc")]
+		static extern int dup(int fd);
+
+		[DllImport("libc")]
+		static extern int dup2(int fd, int fd2);
+
+		[DllImport("libc")]
+		static extern int close(int fd);
+
+		/// <summary>
+		/// Runs connect with the standard output, which the viewers it starts inherit, going to a
+		/// file, and returns that file's lines once there are count of them (five seconds at the most).
+		/// </summary>
+		public static string[] Printed(Action connect, int count)
+		{
+			string file = Path.GetTempFileName();
+			int output = dup(1);
+			using (FileStream stream = File.OpenWrite(file))
+			{
+				dup2((int)stream.SafeFileHandle.DangerousGetHandle(), 1);
+			}
+			try
+			{
+				connect();
+				string[] lines;
+				int tries = 0;
+				do
+				{
+					Thread.Sleep(100);
+					lines = File.ReadAllLines(file);
+				}
+				while (lines.Length < count && ++tries < 50);
+				return lines;
+			}
+			finally
+			{
+				dup2(output, 1);
+				close(output);
+				File.Delete(file);
+			}
 		}
 
 		public static void KillViewers()
