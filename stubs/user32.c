@@ -14,11 +14,17 @@
 #define WM_CHAR 0x0102
 #define BM_CLICK 0xF5
 
+/* The file that holds the window. */
+static void window_path(char path[64], long hwnd)
+{
+	snprintf(path, 64, "/tmp/user32-%ld-%ld", hwnd / 4, hwnd % 4);
+}
+
 /* Whether the window is shown and has the class and text given (NULL matches any). */
 static int matches(long hwnd, const char *class_name, const char *text)
 {
 	char path[64], window[1024];
-	snprintf(path, sizeof path, "/tmp/user32-%ld-%ld", hwnd / 4, hwnd % 4);
+	window_path(path, hwnd);
 	FILE *file = fopen(path, "r");
 	if (!file)
 		return 0;
@@ -62,18 +68,19 @@ long SendMessage(void *hwnd, int msg, void *wparam, void *lparam)
 /* WM_CHAR appends the UTF-16 unit wparam, as UTF-8, to the window's text. */
 void *PostMessage(void *hwnd, int msg, int wparam, int lparam)
 {
+	char path[64];
+	window_path(path, (long)hwnd);
+	int fd = hwnd && msg == WM_CHAR ? open(path, O_WRONLY | O_APPEND) : -1;
+	if (fd < 0)
+		return NULL;
 	unsigned ch = wparam & 0xFFFF;
-	char path[64], utf8[3];
+	char utf8[3];
 	int len = 0;
 	if (ch >= 0x800)
 		utf8[len++] = ch >> 12 | 0xE0;
 	if (ch >= 0x80)
 		utf8[len++] = ch >= 0x800 ? (ch >> 6 & 0x3F) | 0x80 : ch >> 6 | 0xC0;
 	utf8[len++] = ch < 0x80 ? ch : (ch & 0x3F) | 0x80;
-	snprintf(path, sizeof path, "/tmp/user32-%ld-%ld", (long)hwnd / 4, (long)hwnd % 4);
-	int fd = hwnd && msg == WM_CHAR ? open(path, O_WRONLY | O_APPEND) : -1;
-	if (fd < 0)
-		return NULL;
 	write(fd, utf8, len);
 	close(fd);
 	return (void *)1;

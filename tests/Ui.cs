@@ -145,17 +145,26 @@ namespace RadminExpress.Tests
 		/// </summary>
 		public static string[] Viewers(int count)
 		{
-			string[] viewers;
+			return WaitFor(() => Process.GetProcessesByName("Radmin.dll")
+				.Select(viewer => string.Join(" ", File.ReadAllText("/proc/" + viewer.Id + "/cmdline").TrimEnd('\0').Split('\0').Skip(1)))
+				.OrderBy(line => line).ToArray(), viewers => viewers.Length == count);
+		}
+
+		/// <summary>
+		/// Reads every 100 milliseconds until what is read is done (five seconds at the most), and
+		/// returns the last reading.
+		/// </summary>
+		static string[] WaitFor(Func<string[]> read, Func<string[], bool> done)
+		{
+			string[] lines;
 			int tries = 0;
 			do
 			{
 				Thread.Sleep(100);
-				viewers = Process.GetProcessesByName("Radmin.dll")
-					.Select(viewer => string.Join(" ", File.ReadAllText("/proc/" + viewer.Id + "/cmdline").TrimEnd('\0').Split('\0').Skip(1)))
-					.OrderBy(line => line).ToArray();
+				lines = read();
 			}
-			while (viewers.Length != count && ++tries < 50);
-			return viewers;
+			while (!done(lines) && ++tries < 50);
+			return lines;
 		}
 
 		[DllImport("libc")]
@@ -182,15 +191,7 @@ namespace RadminExpress.Tests
 			try
 			{
 				connect();
-				string[] lines;
-				int tries = 0;
-				do
-				{
-					Thread.Sleep(100);
-					lines = File.ReadAllLines(file);
-				}
-				while (lines.Length < count && ++tries < 50);
-				return lines;
+				return WaitFor(() => File.ReadAllLines(file), lines => lines.Length >= count);
 			}
 			finally
 			{
