@@ -42,6 +42,9 @@ namespace RadminExpress.Tests
 
 				Assert.Equal(new[] { "1|4|会议室" }, Ui.Query("SELECT * FROM PcLabel WHERE id = 1"));
 				Assert.Equal("1|会议室|2", Ui.Rows(Ui.Get<ListView>(form, "listClass"))[1]);
+
+				Ui.Pick(Ui.Get<ListView>(form, "listClass"), 0);
+				Ui.NoDialog(() => Ui.Toolbar(form, "修改组").PerformClick());
 			}
 		}
 

@@ -64,16 +64,14 @@ namespace RadminExpress
 				}
 			}
 			ICONView.Items[imgid].Selected = true;
-			ICONView.Items[imgid].Focused = true;
 		}
 
 		private void btn_OK_Click(object sender, EventArgs e)
 		{
 			Name = textBox_name.Text;
-			int focusedIndex = ICONView.Items.IndexOf(ICONView.FocusedItem);
-			if (focusedIndex >= 0)
+			if (ICONView.SelectedIndices.Count > 0)
 			{
-				imgid = focusedIndex;
+				imgid = ICONView.SelectedIndices[0];
 			}
 			DialogResult = DialogResult.OK;
 		}

@@ -201,6 +201,7 @@ namespace RadminExpress
 			int num = read.StepCount;
 			// num now holds how many computer rows the reader stepped through, which is the total
 			// used for the all-computers row.
+			read.Close();
 			CloseSQL();
 			
 			//读取分类列表
@@ -574,9 +575,10 @@ namespace RadminExpress
 			if (listClass.SelectedIndices.Count<1) {
 				return;
 			}
-			// Takes the focused item rather than the selected one; -1 means no focused item.
+			// Takes the focused item rather than the selected one; -1 means no focused item and
+			// index 0 is the all-computers row, which has no group id to edit.
 			int id =listClass.Items.IndexOf(listClass.FocusedItem);
-			if ( id < 0) {
+			if ( id < 1) {
 				return;
 			}
 			

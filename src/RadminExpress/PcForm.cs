@@ -135,16 +135,26 @@ namespace RadminExpress
 				command.Parameters.AddWithValue("@id", id);
 				reader = command.ExecuteReader();
 				reader.Read();
+				// The stored port, user and password are shown without being written to the
+				// settings; only what the user types afterwards updates them.
+				TextBox[] bound = { textBox_port, textBox_user, textBox_pass };
+				foreach (TextBox box in bound)
+				{
+					box.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.Never;
+				}
 				textBox_name.Text = reader["name"].ToString();
 				textBox_ip.Text = reader["ip"].ToString();
 				textBox_port.Text = reader["port"].ToString();
 				textBox_user.Text = reader["user"].ToString();
 				textBox_pass.Text = reader["pass"].ToString();
 				textBox_title.Text = reader["title"].ToString();
+				foreach (TextBox box in bound)
+				{
+					box.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+				}
 				// img is an index into ICONView.Items and must lie in 0–11 to select an item.
 				imgid = Convert.ToInt32(reader["img"]);
 				ICONView.Items[imgid].Selected = true;
-				ICONView.Items[imgid].Focused = true;
 
 				// Group ids are compared as strings, so a classid that matches no label leaves the
 				// combo at its earlier selection.
@@ -202,11 +212,10 @@ namespace RadminExpress
 			// SelectedValue is the label's Id string; for example, "0" for the default group
 			// becomes 0.
 			classid = Convert.ToInt32(comboBox_classid.SelectedValue);
-			// Uses the focused item; if none is focused, imgid keeps its earlier value.
-			int focusedIndex = ICONView.Items.IndexOf(ICONView.FocusedItem);
-			if (focusedIndex >= 0)
+			// Uses the selected item; if none is selected, imgid keeps its earlier value.
+			if (ICONView.SelectedIndices.Count > 0)
 			{
-				imgid = focusedIndex;
+				imgid = ICONView.SelectedIndices[0];
 			}
 			// There is no Close call here, because setting DialogResult ends a modal dialog by
 			// itself.
