@@ -23,8 +23,9 @@ int main(int argc, char **argv)
 	}
 	printf("\n");
 	fflush(stdout);
-	if (strrchr(ip, ':'))
-		*strrchr(ip, ':') = 0;
+	char *port = strrchr(ip, ':');
+	if (port)
+		*port = 0;
 
 	sigset_t pressed;
 	sigemptyset(&pressed);

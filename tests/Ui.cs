@@ -140,14 +140,13 @@ namespace RadminExpress.Tests
 		}
 
 		/// <summary>
-		/// The arguments of each running viewer, sorted, once there are count of them (five seconds
-		/// at the most).
+		/// The process id of each running viewer, once there are count of them (five seconds at the
+		/// most).
 		/// </summary>
 		public static string[] Viewers(int count)
 		{
-			return WaitFor(() => Process.GetProcessesByName("Radmin.dll")
-				.Select(viewer => string.Join(" ", File.ReadAllText("/proc/" + viewer.Id + "/cmdline").TrimEnd('\0').Split('\0').Skip(1)))
-				.OrderBy(line => line).ToArray(), viewers => viewers.Length == count);
+			return WaitFor(() => Process.GetProcessesByName("Radmin.dll").Select(viewer => viewer.Id.ToString()).ToArray(),
+				viewers => viewers.Length == count);
 		}
 
 		/// <summary>
