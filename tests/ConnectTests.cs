@@ -36,7 +36,7 @@ namespace RadminExpress.Tests
 		{
 			ConnectInEachMode("127.0.0.1:4899", "admin pw1密", (form, i) =>
 			{
-				((ToolStripComboBox)Ui.Get<ToolStrip>(form, "tb_main").Items["ts_Model"]).SelectedIndex = i;
+				((ToolStripComboBox)Ui.Get<ToolStrip>(form, "tb_main").Items["ts_Mode"]).SelectedIndex = i;
 				Ui.DoubleClick(Ui.Get<ListView>(form, "listPCList"), 0);
 			});
 		}

@@ -1,7 +1,7 @@
 /*
  * Dialog for adding or editing a group. Offers PcForm's twelve icon choices and a name box; in edit
  * mode it fills both from the PcLabel row whose id the caller set. Pressing OK copies the name and
- * the focused icon into the public fields for the caller to read.
+ * the selected icon into the public fields for the caller to read.
  */
 using System;
 using System.Data.SQLite;

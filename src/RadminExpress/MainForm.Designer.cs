@@ -18,7 +18,7 @@ namespace RadminExpress
 		private System.Windows.Forms.ToolStripButton toolStripButton1;
 		private System.Windows.Forms.ToolStripButton toolStripButton2;
 		private System.Windows.Forms.ToolStripButton toolStripButton3;
-		private System.Windows.Forms.ToolStripComboBox ts_Model;
+		private System.Windows.Forms.ToolStripComboBox ts_Mode;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripLabel toolStripLabel1;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
@@ -104,7 +104,7 @@ namespace RadminExpress
 			this.ReLoadDB = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
-			this.ts_Model = new System.Windows.Forms.ToolStripComboBox();
+			this.ts_Mode = new System.Windows.Forms.ToolStripComboBox();
 			this.KillRadmin = new System.Windows.Forms.ToolStripButton();
 			this.SplitFenge = new System.Windows.Forms.SplitContainer();
 			this.listClass = new System.Windows.Forms.ListView();
@@ -261,7 +261,7 @@ namespace RadminExpress
 			this.ReLoadDB,
 			this.toolStripSeparator1,
 			this.toolStripLabel1,
-			this.ts_Model,
+			this.ts_Mode,
 			this.KillRadmin});
 			this.tb_main.Location = new System.Drawing.Point(0, 25);
 			this.tb_main.Name = "tb_main";
@@ -355,18 +355,18 @@ namespace RadminExpress
 			this.toolStripLabel1.Size = new System.Drawing.Size(44, 28);
 			this.toolStripLabel1.Text = "模式：";
 			// 
-			// ts_Model
+			// ts_Mode
 			// 
-			this.ts_Model.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.ts_Model.DropDownWidth = 80;
-			this.ts_Model.Items.AddRange(new object[] {
+			this.ts_Mode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.ts_Mode.DropDownWidth = 80;
+			this.ts_Mode.Items.AddRange(new object[] {
 			"远程控制",
 			"屏幕监控",
 			"文件传输",
 			"远程命令",
 			"远程关机"});
-			this.ts_Model.Name = "ts_Model";
-			this.ts_Model.Size = new System.Drawing.Size(80, 31);
+			this.ts_Mode.Name = "ts_Mode";
+			this.ts_Mode.Size = new System.Drawing.Size(80, 31);
 			// 
 			// KillRadmin
 			// 

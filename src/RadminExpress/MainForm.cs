@@ -85,7 +85,7 @@ namespace RadminExpress
         /// <summary>
         /// Value of the Win32 BM_CLICK message, which makes a button act as if clicked.
         /// </summary>
-        public static int WM_CLICK = 0xF5;
+        public static int BM_CLICK = 0xF5;
         /// <summary>
         /// Types one character into the given window by posting WM_CHAR, with the char widened to
         /// the wParam int, then pauses the calling thread for SleepTime milliseconds.
@@ -122,21 +122,21 @@ namespace RadminExpress
 		{
 			
 			// Puts the connect mode combo on its first entry so a double-click always has a mode.
-			ts_Model.SelectedIndex = 0;
+			ts_Mode.SelectedIndex = 0;
 			// 构造图标
-			ImageList s = new ImageList();
+			ImageList icons = new ImageList();
 			// The icon list index is what the img column stores: codes 0 to 11 land at indexes 0
 			// to 11, so a stored img of 6 shows the notebook icon.
-			s.ImageSize = new Size(24,24);
+			icons.ImageSize = new Size(24,24);
 			for (int i = 0; i < 12; i++)
 			{
-                s.Images.Add(IconID(i));
+                icons.Images.Add(IconID(i));
 			}
             // Code 20 is added last, so it sits at index 12, the index the all-computers group row
             // uses.
-            s.Images.Add(IconID(20));
-            listPCList.SmallImageList= s;
-			listClass.SmallImageList= s;
+            icons.Images.Add(IconID(20));
+            listPCList.SmallImageList= icons;
+			listClass.SmallImageList= icons;
 			
 			//初始化计算机列表 ID,图标，名称，IP,端口,备注
 			//初始化分类列表 ID,分类名称
@@ -387,14 +387,14 @@ namespace RadminExpress
 			// The id comes from the item text, which LoadData fills from the id column.
 			edit.id =Convert.ToInt32(listPCList.SelectedItems[0].Text);
 			
-			edit.EditModel= true;
+			edit.EditMode= true;
             // The row's ImageIndex equals its stored img code, so the dialog starts on the current
             // icon.
             edit.imgid = Convert.ToInt32(listPCList.SelectedItems[0].ImageIndex);
             
             edit.ShowDialog();
 			
-			if (edit.EditModel) {
+			if (edit.EditMode) {
 				if (edit.DialogResult== DialogResult.OK) {
 					OpenSQL();
 					string sql=
@@ -432,9 +432,9 @@ namespace RadminExpress
 			}
 			OpenSQL();
 			
-			string s =listPCList.SelectedItems[0].Text;
+			string id =listPCList.SelectedItems[0].Text;
 			SQLiteCommand cmd = new SQLiteCommand("DELETE FROM PcList WHERE id = @id",conn);
-			cmd.Parameters.AddWithValue("@id", Convert.ToInt32(s));
+			cmd.Parameters.AddWithValue("@id", Convert.ToInt32(id));
 			cmd.ExecuteNonQuery();
 			
             
@@ -656,7 +656,7 @@ namespace RadminExpress
 				CloseSQL();
 				// The combo's position is converted to RadminMode by numeric value, so the combo's
 				// item order must match the enum's numbering.
-				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),ts_Model.SelectedIndex);
+				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),ts_Mode.SelectedIndex);
 				
 				
 				// The connection runs off the UI thread because RadminConnect sleeps while waiting
@@ -724,33 +724,33 @@ namespace RadminExpress
 			RunApp(path,mode);
             // #32770 is the standard Win32 dialog window class; the dialog is matched by its exact
             // title, which ends with the target ip.
-            IntPtr intPtr = FindWindow("#32770", "Radmin 安全性: " + p.ip);
+            IntPtr dialog = FindWindow("#32770", "Radmin 安全性: " + p.ip);
             
             // Polls up to 30 times, 100 milliseconds apart, so together with the half second in
             // RunApp the dialog has roughly three and a half seconds to appear.
             for (int i = 0; i < 30; i++)
             {
-                if (intPtr != IntPtr.Zero)
+                if (dialog != IntPtr.Zero)
                 {
                     Trace.WriteLine( DateTime.UtcNow.ToString() +"找到！");
                     break;
                 }
                 System.Threading.Thread.Sleep(100);
-                intPtr = FindWindow("#32770", "Radmin 安全性: " + p.ip);
+                dialog = FindWindow("#32770", "Radmin 安全性: " + p.ip);
             }
             
             // Without the login dialog there is nothing to fill in, so the thread ends.
-            if (intPtr== IntPtr.Zero) {
+            if (dialog== IntPtr.Zero) {
             	return;
             }
 			// Walks the dialog's Edit children in order: each FindWindowEx call continues after
 			// the previous handle, and the loop stops once it returns zero.
-			IntPtr hd = IntPtr.Zero;
+			IntPtr edit = IntPtr.Zero;
             int count = 0;
             do
             {
             	
-            	hd = FindWindowEx(intPtr, hd, "Edit", null);
+            	edit = FindWindowEx(dialog, edit, "Edit", null);
                               
 				char[] user = p.user.ToCharArray();
                 char[] pass = p.pass.ToCharArray();
@@ -759,7 +759,7 @@ namespace RadminExpress
                 {
                     foreach (char ch in user)
                     {
-                        SendChar(hd, ch,5);
+                        SendChar(edit, ch,5);
                     }
 
                 }
@@ -767,24 +767,24 @@ namespace RadminExpress
                 {
                     foreach (char ch in pass)
                     {
-                        SendChar(hd, ch,5);
+                        SendChar(edit, ch,5);
                     }
 
                 }
                 count++;
 				
             }
-			while (!hd.Equals(IntPtr.Zero));
+			while (!edit.Equals(IntPtr.Zero));
             
 
 			//查找确认按钮
-			IntPtr button = FindWindowEx(intPtr, new IntPtr(0), null, "确定");
+			IntPtr button = FindWindowEx(dialog, new IntPtr(0), null, "确定");
                 // Clicks the dialog's button captioned with the Chinese text for OK, if one
                 // exists, to submit the typed login.
                 if (button != IntPtr.Zero)
                 {
                     Trace.WriteLine( DateTime.UtcNow.ToString()+"找到按钮！");
-                    SendMessage(button, WM_CLICK, intPtr, "0");
+                    SendMessage(button, BM_CLICK, dialog, "0");
                 }
             }
 
@@ -797,8 +797,8 @@ namespace RadminExpress
 			DialogResult res =MessageBox.Show("你要一键结束所有Radmin客户端吗？\n结束后，所有已连接和未连接的客户端都会立即关闭。","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Warning);
 			if (res ==DialogResult.OK ) {
 				// An exception from one kill is ignored, so the processes after it are still ended.
-				Process[] myAradmin = Process.GetProcessesByName("Radmin.dll");
-				foreach (Process item in myAradmin)
+				Process[] viewers = Process.GetProcessesByName("Radmin.dll");
+				foreach (Process item in viewers)
 				{
 					try {
 						item.Kill();

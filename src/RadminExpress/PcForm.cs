@@ -23,10 +23,10 @@ namespace RadminExpress
 	public class PcForm : Form
 	{
 		/// <summary>
-		/// Set EditModel and id before the form loads to edit an existing PcList row; the other
+		/// Set EditMode and id before the form loads to edit an existing PcList row; the other
 		/// public fields hold the result after OK.
 		/// </summary>
-		public bool EditModel;
+		public bool EditMode;
 		public string name;
 		public string ip;
 		public string port;
@@ -128,7 +128,7 @@ namespace RadminExpress
 			comboBox_classid.ValueMember = "Id";
 			reader.Close();
 
-			if (EditModel)
+			if (EditMode)
 			{
 				Trace.WriteLine("选择模式");
 				SQLiteCommand command = new SQLiteCommand("select * from PcList where id = @id", conn);
@@ -222,7 +222,7 @@ namespace RadminExpress
 			DialogResult = DialogResult.OK;
 		}
 
-		private void AddForm_FormClosed(object sender, FormClosedEventArgs e)
+		private void PcForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			// Releases the connection opened in the constructor, so the form cannot query the
 			// database after this.
@@ -448,7 +448,7 @@ namespace RadminExpress
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "添加修改终端";
-			this.FormClosed += new FormClosedEventHandler(this.AddForm_FormClosed);
+			this.FormClosed += new FormClosedEventHandler(this.PcForm_FormClosed);
 			this.Load += new EventHandler(this.PCForm_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();
