@@ -7,7 +7,7 @@ using System.Drawing;
 namespace Z.IconLibrary
 {
 	/// <summary>
-	/// Icon codes; the values agree with PcForm's iconCodes.
+	/// Icon codes.
 	/// </summary>
 	public enum Icon
 	{

@@ -390,7 +390,7 @@ namespace RadminExpress
 			edit.EditMode= true;
             // The row's ImageIndex equals its stored img code, so the dialog starts on the current
             // icon.
-            edit.imgid = Convert.ToInt32(listPCList.SelectedItems[0].ImageIndex);
+            edit.imgid = listPCList.SelectedItems[0].ImageIndex;
             
             edit.ShowDialog();
 			
@@ -586,7 +586,7 @@ namespace RadminExpress
 			ClassForm edit = new ClassForm();
 			edit.id = classid;
 			edit.EditMode = true;
-            edit.imgid = Convert.ToInt32(listClass.Items[id].ImageIndex);
+            edit.imgid = listClass.Items[id].ImageIndex;
             edit.ShowDialog();
 
 			
@@ -656,14 +656,12 @@ namespace RadminExpress
 				CloseSQL();
 				// The combo's position is converted to RadminMode by numeric value, so the combo's
 				// item order must match the enum's numbering.
-				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),ts_Mode.SelectedIndex);
+				info.radmin_mode = (RadminMode)ts_Mode.SelectedIndex;
 				
 				
 				// The connection runs off the UI thread because RadminConnect sleeps while waiting
 				// for the viewer's dialog.
-				System.Threading.ParameterizedThreadStart p = new System.Threading.ParameterizedThreadStart(RadminConnect);
-				System.Threading.Thread t =new System.Threading.Thread(p);
-				t.Start(info);
+				new System.Threading.Thread(RadminConnect).Start(info);
 			}
 			
 		}
@@ -752,12 +750,10 @@ namespace RadminExpress
             	
             	edit = FindWindowEx(dialog, edit, "Edit", null);
                               
-				char[] user = p.user.ToCharArray();
-                char[] pass = p.pass.ToCharArray();
                 // The first Edit box found gets the user name; every later one gets the password.
                 if (count <=0)
                 {
-                    foreach (char ch in user)
+                    foreach (char ch in p.user)
                     {
                         SendChar(edit, ch,5);
                     }
@@ -765,7 +761,7 @@ namespace RadminExpress
                 }
                 else
                 {
-                    foreach (char ch in pass)
+                    foreach (char ch in p.pass)
                     {
                         SendChar(edit, ch,5);
                     }
@@ -778,7 +774,7 @@ namespace RadminExpress
             
 
 			//查找确认按钮
-			IntPtr button = FindWindowEx(dialog, new IntPtr(0), null, "确定");
+			IntPtr button = FindWindowEx(dialog, IntPtr.Zero, null, "确定");
                 // Clicks the dialog's button captioned with the Chinese text for OK, if one
                 // exists, to submit the typed login.
                 if (button != IntPtr.Zero)
@@ -844,12 +840,10 @@ namespace RadminExpress
 				read.Close();
 				CloseSQL();
 				// Fixed mode value 0 instead of the combo's position.
-				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),0);
+				info.radmin_mode = RadminMode.RemoteControl;
 				
 				
-				System.Threading.ParameterizedThreadStart p = new System.Threading.ParameterizedThreadStart(RadminConnect);
-				System.Threading.Thread t =new System.Threading.Thread(p);
-				t.Start(info);
+				new System.Threading.Thread(RadminConnect).Start(info);
 			}
 		}
 		
@@ -875,12 +869,10 @@ namespace RadminExpress
 				info.pass= read["pass"].ToString();
 				read.Close();
 				CloseSQL();
-				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),1);
+				info.radmin_mode = RadminMode.DisplayScreen;
 				
 				
-				System.Threading.ParameterizedThreadStart p = new System.Threading.ParameterizedThreadStart(RadminConnect);
-				System.Threading.Thread t =new System.Threading.Thread(p);
-				t.Start(info);
+				new System.Threading.Thread(RadminConnect).Start(info);
 			}
 		}
 		
@@ -906,12 +898,10 @@ namespace RadminExpress
 				info.pass= read["pass"].ToString();
 				read.Close();
 				CloseSQL();
-				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),2);
+				info.radmin_mode = RadminMode.FileTransfer;
 				
 				
-				System.Threading.ParameterizedThreadStart p = new System.Threading.ParameterizedThreadStart(RadminConnect);
-				System.Threading.Thread t =new System.Threading.Thread(p);
-				t.Start(info);
+				new System.Threading.Thread(RadminConnect).Start(info);
 			}
 		}
 		
@@ -937,12 +927,10 @@ namespace RadminExpress
 				info.pass= read["pass"].ToString();
 				read.Close();
 				CloseSQL();
-				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),3);
+				info.radmin_mode = RadminMode.RemoteCommand;
 				
 				
-				System.Threading.ParameterizedThreadStart p = new System.Threading.ParameterizedThreadStart(RadminConnect);
-				System.Threading.Thread t =new System.Threading.Thread(p);
-				t.Start(info);
+				new System.Threading.Thread(RadminConnect).Start(info);
 			}
 		}
 		
@@ -968,12 +956,10 @@ namespace RadminExpress
 				info.pass= read["pass"].ToString();
 				read.Close();
 				CloseSQL();
-				info.radmin_mode = (RadminMode)Enum.ToObject(typeof(RadminMode),4);
+				info.radmin_mode = RadminMode.RemoteShutdown;
 				
 				
-				System.Threading.ParameterizedThreadStart p = new System.Threading.ParameterizedThreadStart(RadminConnect);
-				System.Threading.Thread t =new System.Threading.Thread(p);
-				t.Start(info);
+				new System.Threading.Thread(RadminConnect).Start(info);
 			}
 		}
 	}

@@ -70,7 +70,13 @@ namespace RadminExpress
 		/// Icon library codes for the twelve choices; the position in this array is the stored img
 		/// value.
 		/// </summary>
-		private static readonly int[] iconCodes = { 3484, 528, 3534, 3501, 3567, 3569, 3457, 2269, 3398, 1935, 709, 833 };
+		private static readonly Z.IconLibrary.Icon[] iconCodes =
+		{
+			Z.IconLibrary.Icon.Computer, Z.IconLibrary.Icon.House, Z.IconLibrary.Icon.Keyboard,
+			Z.IconLibrary.Icon.MonitorColorTouch, Z.IconLibrary.Icon.MouseWheel, Z.IconLibrary.Icon.MouseSide,
+			Z.IconLibrary.Icon.Notebook, Z.IconLibrary.Icon.Monitor, Z.IconLibrary.Icon.MonitorFlatWide,
+			Z.IconLibrary.Icon.KeyboardMouse, Z.IconLibrary.Icon.Book, Z.IconLibrary.Icon.Mouse
+		};
 
 		public PcForm()
 		{
@@ -176,8 +182,8 @@ namespace RadminExpress
 		internal static Image IconID(int id)
 		{
 			// Out-of-range ids fall back to the first code rather than throwing.
-			int code = (id >= 0 && id < iconCodes.Length) ? iconCodes[id] : iconCodes[0];
-			return IconExtension.GetImage32((Z.IconLibrary.Icon)code);
+			Z.IconLibrary.Icon code = (id >= 0 && id < iconCodes.Length) ? iconCodes[id] : iconCodes[0];
+			return IconExtension.GetImage32(code);
 		}
 
 		private void btn_CANCEL_Click(object sender, EventArgs e)
