@@ -140,30 +140,28 @@ namespace RadminExpress.Tests
 		}
 
 		/// <summary>
-		/// The process id of each running viewer, once there are count of them (five seconds at the
-		/// most).
+		/// The running viewers, once there are count of them (five seconds at the most).
 		/// </summary>
-		public static string[] Viewers(int count)
+		public static Process[] Viewers(int count)
 		{
-			return WaitFor(() => Process.GetProcessesByName("Radmin.dll").Select(viewer => viewer.Id.ToString()).ToArray(),
-				viewers => viewers.Length == count);
+			return WaitFor(() => Process.GetProcessesByName("Radmin.dll"), viewers => viewers.Length == count);
 		}
 
 		/// <summary>
 		/// Reads every 100 milliseconds until what is read is done (five seconds at the most), and
 		/// returns the last reading.
 		/// </summary>
-		static string[] WaitFor(Func<string[]> read, Func<string[], bool> done)
+		static T[] WaitFor<T>(Func<T[]> read, Func<T[], bool> done)
 		{
-			string[] lines;
+			T[] reading;
 			int tries = 0;
 			do
 			{
 				Thread.Sleep(100);
-				lines = read();
+				reading = read();
 			}
-			while (!done(lines) && ++tries < 50);
-			return lines;
+			while (!done(reading) && ++tries < 50);
+			return reading;
 		}
 
 		[DllImport("libc")]
